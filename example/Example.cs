@@ -46,10 +46,10 @@ public static class Example {
 			agent.velocity = way.normalized * agent.speed;
 			actor.transform.localPosition += agent.velocity * 0.02f;
 		}
-		foreach (GameObject page in GameObject.scene) {
-			Vector3 offset = page.transform.localPosition - actor.transform.localPosition;
-			if (page.tag == "Page" && Mathf.Abs(offset.x) < 5 && Mathf.Abs(offset.z) < 5)
-				actor.OnTriggerStay((Collider) page.GetComponent(typeof(Collider)));
+		foreach (GameObject other in GameObject.scene) {
+			Vector3 offset = other.transform.localPosition - actor.transform.localPosition;
+			if (other.GetComponent(typeof(Collider)) is Collider collider && Mathf.Abs(offset.x) < 5 && Mathf.Abs(offset.z) < 5)
+				actor.OnTriggerStay(collider);
 		}
 		actor.coroutines.RemoveAll(routine => !routine.MoveNext());
 	}
