@@ -17,13 +17,13 @@ public class CameraController : MonoBehaviour {
 				float whereAmI = transform.localPosition.z;
 				float xWhereAmI = transform.localPosition.x;
 				if (whereAmI > maximumZ) {
-					transform.localPosition = new Vector3(transform.localPosition.x, transform.localPosition.y, transform.localPosition.z - (screenTransitionSpeed * 1));
+					transform.localPosition = new Vector3(transform.localPosition.x, transform.localPosition.y, transform.localPosition.z - screenTransitionSpeed);
 				} if (xWhereAmI > maximumX) {
-					transform.localPosition = new Vector3(transform.localPosition.x - (screenTransitionSpeed * 1), transform.localPosition.y, transform.localPosition.z);
+					transform.localPosition = new Vector3(transform.localPosition.x - screenTransitionSpeed, transform.localPosition.y, transform.localPosition.z);
 				} if (whereAmI < minimumZ) {
-					transform.localPosition = new Vector3(transform.localPosition.x, transform.localPosition.y, transform.localPosition.z + (screenTransitionSpeed * 1));
+					transform.localPosition = new Vector3(transform.localPosition.x, transform.localPosition.y, transform.localPosition.z + screenTransitionSpeed);
 				} if (xWhereAmI < minimumX) {
-					transform.localPosition = new Vector3(transform.localPosition.x + (screenTransitionSpeed * 1), transform.localPosition.y, transform.localPosition.z);
+					transform.localPosition = new Vector3(transform.localPosition.x + screenTransitionSpeed, transform.localPosition.y, transform.localPosition.z);
 				}
 				if (whereAmI >= minimumZ && whereAmI <= maximumZ && xWhereAmI >= minimumX && xWhereAmI <= maximumX)
 					transform.localPosition = goalVector;
