@@ -18,13 +18,7 @@ public static class Utility {
 		return Random.Range(minimum, maximum);
 	}
 	public static bool GenerateBoolean() {
-		bool result;
-		int randNum = GenerateRandomIntBetween(0, 1);
-		if (randNum == 0)
-			result = true;
-		else
-			result = false;
-		return result;
+		return GenerateRandomIntBetween(0, 1) == 0;
 	}
 }
 
