@@ -40,7 +40,7 @@ public static class Example {
 		actor.Update();
 		Vector3 way = agent.destination - actor.transform.localPosition;
 		if (way.magnitude <= agent.speed * 0.02f) {
-			agent.velocity = new Vector3(0, 0, 0);
+			agent.velocity = Vector3.zero;
 			actor.transform.localPosition = agent.destination;
 		} else {
 			agent.velocity = way.normalized * agent.speed;

@@ -6,10 +6,10 @@ using System.Collections.Generic;
 namespace UnityEngine {
 	public struct Vector3 {
 		public float x, y, z;
-		public static Vector3 right = new Vector3(1, 0, 0), forward = new Vector3(0, 0, 1);
+		public static Vector3 right = new Vector3(1, 0, 0), forward = new Vector3(0, 0, 1), zero = new Vector3(0, 0, 0);
 		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 		public float magnitude => (float) Math.Sqrt(Dot(this, this));
-		public Vector3 normalized => magnitude > 1e-5f ? this * (1 / magnitude) : new Vector3(0, 0, 0);
+		public Vector3 normalized => magnitude > 1e-5f ? this * (1 / magnitude) : zero;
 
 		public static float Dot(Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);

@@ -16,7 +16,7 @@ public class Actor : MonoBehaviour {
 		NavMeshAgent agent = (NavMeshAgent) gameObject.GetComponent(typeof(NavMeshAgent));
 		SetDirection(Utility.GenerateIntFromVector(agent.velocity));
 		animator.SetInteger("direction", direction);
-		if (agent.velocity != new Vector3(0, 0, 0))
+		if (agent.velocity != Vector3.zero)
 			animator.SetBool("walking", true);
 		else
 			animator.SetBool("walking", false);
